@@ -26,6 +26,12 @@ public class AudioController : MonoBehaviour
     }
 }
 
+public static class AudioSE
+{
+    public const int ting = 0;
+    public const int ding = 1;
+}
+
 public class DarkSetter : MonoBehaviour
 {
     public static DarkSetter darkSetter;

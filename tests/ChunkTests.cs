@@ -1,0 +1,21 @@
+using System.Collections.Generic;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+public class ChunkTests
+{
+    [Fact]
+    public void MoveToAnotherRegionFillsTheTargetAndQueuesTheRecolours()
+    {
+        Level level = new Level(new Levels().levels["classic"][0]);
+        GameController game = new GameObject("game").AddComponent<GameController>();
+        level.chunks[0].AddNeighbour(level.chunks[1]);
+
+        Assert.True(level.chunks[0].MoveTo(game, level.chunks[1], 0));
+
+        Assert.Equal(new List<List<int>> { new() { -1, -1, -1 }, new() { -1, 0, -1 }, new() { -1, -1, -1 } }, level.GetBlocksColors());
+        Assert.Equal(new[] { new BlockChange(2, 1, -1, 0.05f), new BlockChange(1, 1, 0, 0.05f) }, game.changes);
+    }
+}

@@ -48,6 +48,15 @@ namespace UnityEngine
             PlayerPrefs.Load();
         }
 
+        /// <summary>
+        /// Takes an object and its children out of the scene, as a prefab asset is: it gets no
+        /// frames and no scene load destroys it, while its clones belong to the scene.
+        /// </summary>
+        public static void MakePrefab(GameObject gameObject)
+        {
+            objects.RemoveAll(other => other == gameObject || other.transform.parent?.gameObject == gameObject);
+        }
+
         internal static void LoadScene(int index)
         {
             pendingScene = index;

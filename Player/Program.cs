@@ -45,7 +45,7 @@ public class Program
 
     /// <summary>
     /// Presses the button that the line names, or in the Game scene the board cell "row column"
-    /// (counted from 1), then lets the frames run and returns the screen.
+    /// (counted from 1), then lets the frames run and returns the screen; an empty line only waits.
     /// </summary>
     public string Command(string line)
     {
@@ -57,7 +57,7 @@ public class Program
             button = lines[row - 1][column - 1].GetComponent<Button>();
         }
         string said = "";
-        if (button == null)
+        if (button == null && line.Trim() != "")
         {
             said = "nothing to press: " + line + "\n";
         }
@@ -65,7 +65,7 @@ public class Program
         {
             said = "can't be pressed: " + line + "\n";
         }
-        else
+        else if (button != null)
         {
             button.onClick.Invoke();
         }

@@ -286,6 +286,7 @@ public class GameController : MonoBehaviour
 
     private void TellBug(string message)
     {
+        Debug.LogError(message);
     }
 
     private void Update()

@@ -162,6 +162,11 @@ namespace UnityEngine
         {
             Engine.log.Add(message.ToString());
         }
+
+        public static void LogError(object message)
+        {
+            Engine.log.Add("error: " + message);
+        }
     }
 
     public static class Random

@@ -61,13 +61,13 @@ public class Program
         {
             said = "nothing to press: " + line + "\n";
         }
-        else if (!button.interactable)
+        else if (button != null && !button.interactable)
         {
             said = "can't be pressed: " + line + "\n";
         }
-        else if (button != null)
+        else
         {
-            button.onClick.Invoke();
+            button?.onClick.Invoke();
         }
         Settle();
         return said + Screen();

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -17,5 +18,27 @@ public class ChunkTests
 
         Assert.Equal(new List<List<int>> { new() { -1, -1, -1 }, new() { -1, 0, -1 }, new() { -1, -1, -1 } }, level.GetBlocksColors());
         Assert.Equal(new[] { new BlockChange(2, 1, -1, 0.05f), new BlockChange(1, 1, 0, 0.05f) }, game.changes);
+    }
+
+    [Fact]
+    public void MoveToAnotherRegionEmptiesTheSourceIntoTheFirstFreeCells()
+    {
+        Level level = new Level(new List<List<int>> { new() { 0, 0, 1, 1, 1 } }, new List<List<int>> { new() { 1, -1, 1, -1, -1 } }, 2);
+        GameController game = new GameObject("game").AddComponent<GameController>();
+        level.chunks[0].AddNeighbour(level.chunks[1]);
+
+        Assert.True(level.chunks[0].MoveTo(game, level.chunks[1], 1));
+
+        Assert.Equal(new List<List<int>> { new() { -1, -1, 1, 1, -1 } }, level.GetBlocksColors());
+        Assert.Equal(new[] { new BlockChange(0, 0, -1, 0.05f), new BlockChange(0, 3, 1, 0.05f) }, game.changes);
+    }
+
+    [Fact]
+    public void RegionsWithNoCellsOrOnlyEmptyCellsAreBothEmptyAndFull()
+    {
+        Level level = new Level(new List<List<int>> { new() { 0, 0, 1, 1 } }, new List<List<int>> { new() { -1, -1, 2, -1 } }, 3);
+
+        Assert.Equal(new[] { true, false, true }, level.chunks.Select(chunk => chunk.isEmpty()));
+        Assert.Equal(new[] { true, false, true }, level.chunks.Select(chunk => chunk.isFull()));
     }
 }

@@ -36,9 +36,9 @@ public class ChunkTests
     [Fact]
     public void RegionsWithNoCellsOrOnlyEmptyCellsAreBothEmptyAndFull()
     {
-        Level level = new Level(new List<List<int>> { new() { 0, 0, 1, 1 } }, new List<List<int>> { new() { -1, -1, 2, -1 } }, 3);
+        Level level = new Level(new List<List<int>> { new() { 0, 0, 1, 1, 2, 2 } }, new List<List<int>> { new() { -1, -1, 2, -1, 1, 1 } }, 4);
 
-        Assert.Equal(new[] { true, false, true }, level.chunks.Select(chunk => chunk.isEmpty()));
-        Assert.Equal(new[] { true, false, true }, level.chunks.Select(chunk => chunk.isFull()));
+        Assert.Equal(new[] { true, false, false, true }, level.chunks.Select(chunk => chunk.isEmpty()));
+        Assert.Equal(new[] { true, false, true, true }, level.chunks.Select(chunk => chunk.isFull()));
     }
 }

@@ -171,6 +171,7 @@ public class PlayerTests : IDisposable
         string opened = Play(player, "start", "3");
         string swapped = Play(player, "1 1", "2 2");
         Assert.Contains("buttons: background  undo  back\n", Play(player, "1 2", "3 1"));
+        Assert.Contains("sounds: ding x1\n", Play(player, "1 2", "1 3"));
 
         Assert.Equal(Board(swapped), Board(player.Command("undo")));
         Assert.Equal(Board(opened), Board(player.Command("undo")));

@@ -22,8 +22,11 @@ public class Chunk
     public void AddNeighbour(Chunk chunk)
     {
         // Indexer assignment, so repeated calls for the same neighbour (one per touching cell
-        // pair) add no duplicate.
-        neighbours[chunk] = true;
+        // pair) add no duplicate; a cell outside every region brings null, which is no neighbour.
+        if (chunk != null)
+        {
+            neighbours[chunk] = true;
+        }
     }
 
     /// <summary>
@@ -34,7 +37,7 @@ public class Chunk
     /// </summary>
     public bool MoveTo(GameController game, Chunk target, int colorId)
     {
-        if (!neighbours.ContainsKey(target))
+        if (target == null || !neighbours.ContainsKey(target))
         {
             GameController.gameController.WarningMsg("起始区域和目标区域并非*相邻*噢！");
             return false;

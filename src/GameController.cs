@@ -140,25 +140,25 @@ public class GameController : MonoBehaviour
                 {
                     GameObject littleBorder = Instantiate(littleBlockModel, littleblocks, false);
                     littleBorder.GetComponent<RectTransform>().sizeDelta = new Vector2(blockSpacing / 8, blockSpacing / 8);
-                    littleBorder.transform.localPosition = new Vector2((j - length1 / 2f + 1) * blockSpacing - blockSpacing / 16, -(i - length2 / 2f) * blockSpacing - blockSpacing / 16);
+                    littleBorder.transform.localPosition = new Vector2((j - maxLen / 2f + 1) * blockSpacing - blockSpacing / 16, -(i - maxLen / 2f) * blockSpacing - blockSpacing / 16);
                 }
                 if (!borders[0] && !borders[3] && GetBorder(i, j - 1)[3] && GetBorder(i - 1, j)[0])
                 {
                     GameObject littleBorder = Instantiate(littleBlockModel, littleblocks, false);
                     littleBorder.GetComponent<RectTransform>().sizeDelta = new Vector2(blockSpacing / 8, blockSpacing / 8);
-                    littleBorder.transform.localPosition = new Vector2((j - length1 / 2f) * blockSpacing + blockSpacing / 16, -(i - length2 / 2f) * blockSpacing - blockSpacing / 16);
+                    littleBorder.transform.localPosition = new Vector2((j - maxLen / 2f) * blockSpacing + blockSpacing / 16, -(i - maxLen / 2f) * blockSpacing - blockSpacing / 16);
                 }
                 if (!borders[2] && !borders[1] && GetBorder(i, j + 1)[1] && GetBorder(i + 1, j)[2])
                 {
                     GameObject littleBorder = Instantiate(littleBlockModel, littleblocks, false);
                     littleBorder.GetComponent<RectTransform>().sizeDelta = new Vector2(blockSpacing / 8, blockSpacing / 8);
-                    littleBorder.transform.localPosition = new Vector2((j - length1 / 2f + 1) * blockSpacing - blockSpacing / 16, -(i - length2 / 2f + 1) * blockSpacing + blockSpacing / 16);
+                    littleBorder.transform.localPosition = new Vector2((j - maxLen / 2f + 1) * blockSpacing - blockSpacing / 16, -(i - maxLen / 2f + 1) * blockSpacing + blockSpacing / 16);
                 }
                 if (!borders[2] && !borders[3] && GetBorder(i, j + 1)[3] && GetBorder(i - 1, j)[2])
                 {
                     GameObject littleBorder = Instantiate(littleBlockModel, littleblocks, false);
                     littleBorder.GetComponent<RectTransform>().sizeDelta = new Vector2(blockSpacing / 8, blockSpacing / 8);
-                    littleBorder.transform.localPosition = new Vector2((j - length1 / 2f) * blockSpacing + blockSpacing / 16, -(i - length2 / 2f + 1) * blockSpacing + blockSpacing / 16);
+                    littleBorder.transform.localPosition = new Vector2((j - maxLen / 2f) * blockSpacing + blockSpacing / 16, -(i - maxLen / 2f + 1) * blockSpacing + blockSpacing / 16);
                 }
 
                 // Copies of i and j so each listener keeps its own cell rather than the loop's
@@ -176,10 +176,14 @@ public class GameController : MonoBehaviour
         {
             for (int j = 0; j < length2; j++)
             {
+                // Cells outside every region have a null belongChunk, so the grid must not
+                // pair them with neighbours here.
+                if (level.blocks[i][j].belongChunk == null)
+                {
+                    continue;
+                }
                 if (i > 0)
                 {
-                    // Cells outside every region have a null belongChunk, so the grid must not
-                    // pair them with neighbours here.
                     level.blocks[i][j].belongChunk.AddNeighbour(level.blocks[i - 1][j].belongChunk);
                 }
                 if (i + 1 < length1)

@@ -812,7 +812,7 @@ public class Levels
 							new List<int>() {0,0,0,2,2,1,0},
 							new List<int>() {1,1,1,2,2,2,-1}
 						},
-						17
+						16
 						)
 			}
 	}

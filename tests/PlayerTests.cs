@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
@@ -226,5 +228,27 @@ public class PlayerTests : IDisposable
 
         Assert.Equal("12", sprites[0]);
         Assert.Equal("3", sprites[4]);
+    }
+
+    [Fact]
+    public void ALevelWithACellOutsideEveryRegionIsBuiltWithItsCornerMarkAndPlayed()
+    {
+        Levels levels = (Levels)typeof(GameController).GetField("levels", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+        levels.levels["outside"] = new List<Level> { new Level(
+            new List<List<int>> { new() { -1, 0, 0, 1 }, new() { 0, 0, 0, 1 }, new() { 0, 0, 0, 1 } },
+            new List<List<int>> { new() { -1, 0, 0, -1 }, new() { 0, 0, 0, -1 }, new() { 0, 0, -1, 0 } }, 2) };
+        Program player = new Program();
+        PlayerPrefs.SetString("Set", "outside");
+        PlayerPrefs.SetInt("Level_Num", 1);
+        SceneManager.LoadScene("Game");
+        player.Command("");
+        // Cells are 300 wide on this 3 by 4 board; the mark fills the corner of cell 2 2 (centred
+        // on 0, 0) that meets the outside cell 1 1.
+        Vector2 mark = Engine.objects.Single(gameObject => gameObject.transform.parent?.gameObject.name == "LittleBlocks").transform.localPosition;
+        Assert.Equal((-131.25f, 131.25f), (mark.x, mark.y));
+
+        string refused = Play(player, "3 4", "1 1");
+        Assert.Contains("text: 起始区域和目标区域并非*相邻*噢！\n", refused);
+        Assert.Contains("buttons: background  undo  next  back\n", Play(player, "3 4", "3 3"));
     }
 }

@@ -26,7 +26,7 @@ public class GameController : MonoBehaviour
     [SerializeField] private Transform blocks;//色块父物体
     [SerializeField] private Transform blocksLine;//边框父物体
     [SerializeField] private Transform littleblocks;//小框父物体
-    private int maxLen;//当前关卡的较小边
+    private int minLen;//当前关卡的较小边
 
     public List<Sprite> BlockImage;//不同边框
     private List<List<GameObject>> blocksInGame = new List<List<GameObject>>();//储存gameobject色块们的
@@ -106,9 +106,9 @@ public class GameController : MonoBehaviour
         int length2 = level.chunksLocation[0].Count;//宽度
         // Cells are sized by the shorter side so that side spans 900 units; e.g. a 5x6 grid gives
         // 180 per cell.
-        maxLen = length1 > length2 ? length2 : length1;//较小边值
+        minLen = length1 > length2 ? length2 : length1;//较小边值
 
-        float blockSpacing = 900f / maxLen;//一个单位的空间
+        float blockSpacing = 900f / minLen;//一个单位的空间
 
         select.GetComponent<RectTransform>().sizeDelta = new Vector2(blockSpacing, blockSpacing);
         wrongInput.gameObject.GetComponent<RectTransform>().sizeDelta = new Vector2(blockSpacing * 0.9f, blockSpacing * 0.9f);
@@ -121,14 +121,14 @@ public class GameController : MonoBehaviour
             {
                 GameObject block = Instantiate(blockModel, blocks, false);//色块
                 blocksInGame[i].Add(block);
-                // Positions centre on maxLen, not each axis length, so a non-square board is
+                // Positions centre on minLen, not each axis length, so a non-square board is
                 // offset along its longer side.
-                block.transform.localPosition = new Vector2((j - (maxLen - 1) / 2f) * 900f / maxLen, -(i - (maxLen - 1) / 2f) * 900f / maxLen);
+                block.transform.localPosition = new Vector2((j - (minLen - 1) / 2f) * 900f / minLen, -(i - (minLen - 1) / 2f) * 900f / minLen);
                 block.GetComponent<RectTransform>().sizeDelta = new Vector2(blockSpacing, blockSpacing);
                 block.GetComponent<Image>().sprite = GetBlockImage(i, j);//获得这个色块样式
                 bool[] borders = GetBorder(i, j);//边框
                 GameObject borderLine = Instantiate(lineModel, blocksLine, false);
-                borderLine.transform.localPosition = new Vector2((j - (maxLen - 1) / 2f) * 900f / maxLen, -(i - (maxLen - 1) / 2f) * 900f / maxLen);
+                borderLine.transform.localPosition = new Vector2((j - (minLen - 1) / 2f) * 900f / minLen, -(i - (minLen - 1) / 2f) * 900f / minLen);
                 borderLine.GetComponent<RectTransform>().sizeDelta = new Vector2(blockSpacing, blockSpacing);
                 if (GreyLine == 1)
                 {//灰边线设置
@@ -140,25 +140,25 @@ public class GameController : MonoBehaviour
                 {
                     GameObject littleBorder = Instantiate(littleBlockModel, littleblocks, false);
                     littleBorder.GetComponent<RectTransform>().sizeDelta = new Vector2(blockSpacing / 8, blockSpacing / 8);
-                    littleBorder.transform.localPosition = new Vector2((j - maxLen / 2f + 1) * blockSpacing - blockSpacing / 16, -(i - maxLen / 2f) * blockSpacing - blockSpacing / 16);
+                    littleBorder.transform.localPosition = new Vector2((j - minLen / 2f + 1) * blockSpacing - blockSpacing / 16, -(i - minLen / 2f) * blockSpacing - blockSpacing / 16);
                 }
                 if (!borders[0] && !borders[3] && GetBorder(i, j - 1)[3] && GetBorder(i - 1, j)[0])
                 {
                     GameObject littleBorder = Instantiate(littleBlockModel, littleblocks, false);
                     littleBorder.GetComponent<RectTransform>().sizeDelta = new Vector2(blockSpacing / 8, blockSpacing / 8);
-                    littleBorder.transform.localPosition = new Vector2((j - maxLen / 2f) * blockSpacing + blockSpacing / 16, -(i - maxLen / 2f) * blockSpacing - blockSpacing / 16);
+                    littleBorder.transform.localPosition = new Vector2((j - minLen / 2f) * blockSpacing + blockSpacing / 16, -(i - minLen / 2f) * blockSpacing - blockSpacing / 16);
                 }
                 if (!borders[2] && !borders[1] && GetBorder(i, j + 1)[1] && GetBorder(i + 1, j)[2])
                 {
                     GameObject littleBorder = Instantiate(littleBlockModel, littleblocks, false);
                     littleBorder.GetComponent<RectTransform>().sizeDelta = new Vector2(blockSpacing / 8, blockSpacing / 8);
-                    littleBorder.transform.localPosition = new Vector2((j - maxLen / 2f + 1) * blockSpacing - blockSpacing / 16, -(i - maxLen / 2f + 1) * blockSpacing + blockSpacing / 16);
+                    littleBorder.transform.localPosition = new Vector2((j - minLen / 2f + 1) * blockSpacing - blockSpacing / 16, -(i - minLen / 2f + 1) * blockSpacing + blockSpacing / 16);
                 }
                 if (!borders[2] && !borders[3] && GetBorder(i, j + 1)[3] && GetBorder(i - 1, j)[2])
                 {
                     GameObject littleBorder = Instantiate(littleBlockModel, littleblocks, false);
                     littleBorder.GetComponent<RectTransform>().sizeDelta = new Vector2(blockSpacing / 8, blockSpacing / 8);
-                    littleBorder.transform.localPosition = new Vector2((j - maxLen / 2f) * blockSpacing + blockSpacing / 16, -(i - maxLen / 2f + 1) * blockSpacing + blockSpacing / 16);
+                    littleBorder.transform.localPosition = new Vector2((j - minLen / 2f) * blockSpacing + blockSpacing / 16, -(i - minLen / 2f + 1) * blockSpacing + blockSpacing / 16);
                 }
 
                 // Copies of i and j so each listener keeps its own cell rather than the loop's
@@ -382,7 +382,7 @@ public class GameController : MonoBehaviour
                 {
                     withdrawdata.RemoveAt(withdrawdata.Count - 1);
                     //不能动！
-                    wrongInput.localPosition = new Vector2((y - (maxLen - 1) / 2f) * 900f / maxLen + Random.Range(-10 + (y - maxLen / 2) * 3, 10 + (y - maxLen / 2) * 3), -(x - (maxLen - 1) / 2f) * 900f / maxLen + Random.Range(-10 + (x - maxLen / 2) * 3, 10 + (x - maxLen / 2) * 3));
+                    wrongInput.localPosition = new Vector2((y - (minLen - 1) / 2f) * 900f / minLen + Random.Range(-10 + (y - minLen / 2) * 3, 10 + (y - minLen / 2) * 3), -(x - (minLen - 1) / 2f) * 900f / minLen + Random.Range(-10 + (x - minLen / 2) * 3, 10 + (x - minLen / 2) * 3));
                     // Restarts the hide timer so rapid errors do not hide the marker early.
                     if (hasWrongInput)
                     {
@@ -402,7 +402,7 @@ public class GameController : MonoBehaviour
         }
         else
         {
-            select.transform.localPosition = new Vector2((y - (maxLen - 1) / 2f) * 900f / maxLen,-(x - (maxLen - 1) / 2f) * 900f / maxLen);
+            select.transform.localPosition = new Vector2((y - (minLen - 1) / 2f) * 900f / minLen,-(x - (minLen - 1) / 2f) * 900f / minLen);
         }
 
         if (Finished())

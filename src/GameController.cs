@@ -102,11 +102,11 @@ public class GameController : MonoBehaviour
     private void BuildBlocks()
     {
         int GreyLine = PlayerPrefs.GetInt("Setting_GreyLine", 0);
-        int length1 = level.chunksLocation.Count;//高度
-        int length2 = level.chunksLocation[0].Count;//宽度
+        int height = level.chunksLocation.Count;//高度
+        int width = level.chunksLocation[0].Count;//宽度
         // Cells are sized by the shorter side so that side spans 900 units; e.g. a 5x6 grid gives
         // 180 per cell.
-        minLen = length1 > length2 ? length2 : length1;//较小边值
+        minLen = height > width ? width : height;//较小边值
 
         float blockSpacing = 900f / minLen;//一个单位的空间
 
@@ -114,10 +114,10 @@ public class GameController : MonoBehaviour
         wrongInput.gameObject.GetComponent<RectTransform>().sizeDelta = new Vector2(blockSpacing * 0.9f, blockSpacing * 0.9f);
 
         //生成格子
-        for (int i = 0; i < length1; i++)//Make blocks
+        for (int i = 0; i < height; i++)//Make blocks
         {
             blocksInGame.Add(new List<GameObject>());
-            for (int j = 0; j < length2; j++)
+            for (int j = 0; j < width; j++)
             {
                 GameObject block = Instantiate(blockModel, blocks, false);//色块
                 blocksInGame[i].Add(block);
@@ -172,9 +172,9 @@ public class GameController : MonoBehaviour
         }
 
         //设置区块相邻
-        for (int i = 0; i < length1; i++)
+        for (int i = 0; i < height; i++)
         {
-            for (int j = 0; j < length2; j++)
+            for (int j = 0; j < width; j++)
             {
                 // Cells outside every region have a null belongChunk, so the grid must not
                 // pair them with neighbours here.
@@ -186,7 +186,7 @@ public class GameController : MonoBehaviour
                 {
                     level.blocks[i][j].belongChunk.AddNeighbour(level.blocks[i - 1][j].belongChunk);
                 }
-                if (i + 1 < length1)
+                if (i + 1 < height)
                 {
                     level.blocks[i][j].belongChunk.AddNeighbour(level.blocks[i + 1][j].belongChunk);
                 }
@@ -194,7 +194,7 @@ public class GameController : MonoBehaviour
                 {
                     level.blocks[i][j].belongChunk.AddNeighbour(level.blocks[i][j - 1].belongChunk);
                 }
-                if (j + 1 < length2)
+                if (j + 1 < width)
                 {
                     level.blocks[i][j].belongChunk.AddNeighbour(level.blocks[i][j + 1].belongChunk);
                 }
@@ -204,17 +204,17 @@ public class GameController : MonoBehaviour
 
     private void AddChange()
     {
-        int length1 = level.chunksLocation.Count;//高度
-        int length2 = level.chunksLocation[0].Count;//宽度
-        for (int i = 0; i < length1; i++)
+        int height = level.chunksLocation.Count;//高度
+        int width = level.chunksLocation[0].Count;//宽度
+        for (int i = 0; i < height; i++)
         {
-            for (int j = 0; j < length2; j++)
+            for (int j = 0; j < width; j++)
             {
                 if (level.blocks[i][j].colorId != -1)
                 {
                     // Delay 1/(cells) so the whole fill-in lasts about one base second before
                     // speed scaling.
-                    changes.Add(new BlockChange(i, j, level.blocks[i][j].colorId, 1f / (length1 * length2)));
+                    changes.Add(new BlockChange(i, j, level.blocks[i][j].colorId, 1f / (height * width)));
                 }
             }
         }
@@ -518,11 +518,11 @@ public class GameController : MonoBehaviour
 
     private void ReFreshBlocks()
     {
-        int length1 = level.chunksLocation.Count;
-        int length2 = level.chunksLocation[0].Count;
-        for (int i = 0; i < length1; i++)
+        int height = level.chunksLocation.Count;
+        int width = level.chunksLocation[0].Count;
+        for (int i = 0; i < height; i++)
         {
-            for (int j = 0; j < length2; j++)
+            for (int j = 0; j < width; j++)
             {
                 if (level.blocks[i][j].colorId == -1)
                 {
@@ -546,11 +546,11 @@ public class GameController : MonoBehaviour
         {
             return;
         }
-        int length1 = level.chunksLocation.Count;
-        int length2 = level.chunksLocation[0].Count;
-        for (int i = 0; i < length1; i++)
+        int height = level.chunksLocation.Count;
+        int width = level.chunksLocation[0].Count;
+        for (int i = 0; i < height; i++)
         {
-            for (int j = 0; j < length2; j++)
+            for (int j = 0; j < width; j++)
             {
                 level.blocks[i][j].colorId = withdrawdata[withdrawdata.Count - 1][i][j];
             }
